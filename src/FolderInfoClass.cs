@@ -1,0 +1,8 @@
+namespace PstToNsfConvertor
+{
+    public class FolderInfoClass
+    {
+        public string FolderName { get; set; }
+        public string Parent { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace PstToNsfConvertor
+{
+    public class NotesClass
+    {
+        public int Incr { get; set; }
+        public int SNo { get; set; }
+        public string Subject { get; set; }
+        public string Body { get; set; }
+        public string DDate { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace PstToNsfConvertor
+{
+    public class TasksClass
+    {
+        public int Incr { get; set; }
+        public int SNo { get; set; }
+        public string SenderName { get; set; }
+        public string Subject { get; set; }
+        public string Body { get; set; }
+        public string DDate { get; set; }
+    }
+}
