@@ -1692,6 +1692,7 @@ try{
                 MainThread.Abort();
             }
             catch { }
+            intAllCount = -2;
 
             toolcalendar.Checked = false;
             toolContacts.Checked = false;
@@ -1913,8 +1914,6 @@ try{
         {
             try
             {
-                lblTextBody.Navigate("about:blank");
-                lblTextBody.Document.OpenNew(false);
                 SetButtonStyle(ref toolAttachments);
                 #region Finding and Discovering Gmsg
                 string GUID = dataGridView1.SelectedRows[0].Cells["GUID"].Value.ToString();
@@ -1941,7 +1940,9 @@ try{
                 if (lstAttachment.Items.Count > 0) lstAttachment.SelectedIndex = 0;
 
                 if (lstAttachment.Items.Count > 0) grpAttachment.Visible = true;
-                else lblTextBody.Document.Write("<h2 style='color:green'><center>No Attachment Found<center></h2>");
+                lblTextBody.Navigate("about:blank");
+                lblTextBody.Document.OpenNew(false);
+                if (lstAttachment.Items.Count == 0) lblTextBody.Document.Write("<h2 style='color:green'><center>No Attachment Found<center></h2>");
 
                 lblTextBody.Refresh();
             }
