@@ -91,6 +91,20 @@ namespace PstToNsfConvertor.Tests
             return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
+        public static void Click(MainForm form, string item)
+        {
+            Get<ToolStripItem>(form, item).PerformClick();
+        }
+
+        /// <summary>Enters the row the way a click does, so the grid's CellEnter previews it.</summary>
+        public static DataGridViewRow Enter(DataGridView grid, string column, string value)
+        {
+            DataGridViewRow row = grid.Rows[Column(grid, column).IndexOf(value)];
+            grid.CurrentCell = row.Cells[column];
+            Application.DoEvents();
+            return row;
+        }
+
         public static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
