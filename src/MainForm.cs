@@ -372,6 +372,7 @@ namespace PstToNsfConvertor
                 {
                     if (GPSTName == string.Empty && OldGPSTName != string.Empty) GPSTName = OldGPSTName;
                     Mypst = PersonalStorage.FromFile(GPSTName);
+                    Mypst_Copy = Mypst;
                 }
 
                 string path1 = path;
