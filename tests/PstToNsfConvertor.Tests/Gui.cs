@@ -52,7 +52,8 @@ namespace PstToNsfConvertor.Tests
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
 
-        /// <summary>Answers the next open form that matches, once (checked while modal loops run).</summary>
+        /// <summary>Answers the next open form that matches, once (checked while modal loops run; the answer
+        /// runs after the check, so a dialog that the answer opens is answered too).</summary>
         public static void When(Func<Form, bool> match, Action<Form> answer)
         {
             answers.Add(new KeyValuePair<Func<Form, bool>, Action<Form>>(match, answer));
@@ -65,7 +66,7 @@ namespace PstToNsfConvertor.Tests
                 var answer = answers.FirstOrDefault(a => form.Visible && a.Key(form));
                 if (answer.Key == null) continue;
                 answers.Remove(answer);
-                answer.Value(form);
+                form.BeginInvoke(answer.Value, form);
             }
         }
 
