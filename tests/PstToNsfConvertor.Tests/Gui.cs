@@ -206,5 +206,13 @@ namespace PstToNsfConvertor.Tests
             form.Close();
             form.Dispose();
         }
+
+        /// <summary>Closes a Feedback form without ending the test run.</summary>
+        public static void Dismiss(Feedback feedback)
+        {
+            typeof(Feedback).GetEvent("FormClosed").RemoveEventHandler(feedback,
+                Delegate.CreateDelegate(typeof(FormClosedEventHandler), feedback, "Feedback_FormClosed"));
+            feedback.Close();
+        }
     }
 }
