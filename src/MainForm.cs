@@ -1581,12 +1581,6 @@ try{
                     catch { }
                     #endregion
 
-                    MPreview = body;
-                    lblTextBody.Navigate("about:blank");
-                    lblTextBody.Document.OpenNew(false);
-                    lblTextBody.Document.Write(body);
-                    lblTextBody.Refresh();
-
                     #region Write Message Details
                     try
                     {
@@ -1610,6 +1604,12 @@ try{
                     }
                     catch { }
                     #endregion
+
+                    MPreview = body;
+                    lblTextBody.Navigate("about:blank");
+                    lblTextBody.Document.OpenNew(false);
+                    lblTextBody.Document.Write(body);
+                    lblTextBody.Refresh();
                 }
             }
             catch { }

@@ -42,6 +42,12 @@ namespace PstToNsfConvertor.Tests
                 Assert.Equal("Display Name:- Alice Example", Gui.Find<Label>(form, "lblEmail").Text);
                 Assert.Equal("Email Address:- <alice@example.com  , alice.private@example.org>", Gui.Find<Label>(form, "lblSubject").Text);
 
+                grid = Gui.Select(form, "Inbox(3)", 3);
+                Gui.Enter(grid, "Subject", "Team lunch on Friday");
+                Assert.Equal("Sub:- Team lunch on Friday", Gui.Find<Label>(form, "lblSubject").Text);
+                Assert.Equal("To:-Pat Sample; Carol Demo", Gui.Find<Label>(form, "lblTo").Text);
+                Assert.Equal("Bob Tester <bob.tester@example.org>", Gui.Find<Label>(form, "lblEmail").Text);
+
                 Gui.Close(form);
             });
         }
