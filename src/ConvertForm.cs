@@ -146,11 +146,11 @@ namespace PstToNsfConvertor
             NotesRichTextItem body = doc.CreateRichTextItem("Body");
             body.AppendText(mailmsg.Body);
             string tempFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            Directory.CreateDirectory(tempFolder);
             try
             {
                 foreach (MapiAttachment att in msg.Attachments)
                 {
+                    Directory.CreateDirectory(tempFolder);
                     string file = Path.Combine(tempFolder, Path.GetFileName(att.LongFileName));
                     att.Save(file);
                     body.EmbedObject(EMBED_TYPE.EMBED_ATTACHMENT, string.Empty, file, att.LongFileName);
@@ -160,7 +160,7 @@ namespace PstToNsfConvertor
             }
             finally
             {
-                Directory.Delete(tempFolder, true);
+                if (Directory.Exists(tempFolder)) Directory.Delete(tempFolder, true);
             }
         }
 

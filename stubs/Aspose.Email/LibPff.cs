@@ -91,12 +91,12 @@ namespace Aspose.Email.Outlook.Pst
                     if (entryType < 0x8000) values[entryType] = value;
                     else if (named != null && Found(libpff_record_entry_get_name_to_id_map_entry(entry, ref map, ref Error))
                         && Found(libpff_name_to_id_map_entry_get_number(map, out number, ref Error))) named[number] = value;
-                    libpff_record_entry_free(ref entry, ref Error);
+                    Found(libpff_record_entry_free(ref entry, ref Error));
                 }
             }
             finally
             {
-                libpff_record_set_free(ref set, ref Error);
+                Found(libpff_record_set_free(ref set, ref Error));
             }
             return values;
         }

@@ -3,9 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
-using System.IO;
 using System.Net;
-using System.Text;
 using System.Text.RegularExpressions;
 using Aspose.Email.Outlook;
 using MimeKit;
@@ -38,11 +36,13 @@ namespace Aspose.Email.Mail
 
         public NameValueCollection Headers { get; private set; }
 
-        /// <summary>Fills Headers from an item's transport headers, parsed by MimeKit.</summary>
+        /// <summary>Fills Headers from an item's transport headers: folded lines are joined, and a line that is
+        /// no header (such as Exchange's "Microsoft Mail Internet Headers Version 2.0") is passed over.</summary>
         internal void SetHeaders(string transportHeaders)
         {
-            byte[] text = Encoding.UTF8.GetBytes(transportHeaders.TrimEnd() + "\r\n\r\n");
-            foreach (Header header in HeaderList.Load(new MemoryStream(text))) Headers.Add(header.Field, header.Value);
+            string unfolded = Regex.Replace(transportHeaders, "\r?\n[ \t]+", " ");
+            foreach (Match header in Regex.Matches(unfolded, "^([!-9;-~]+):[ \t]*(.*?)\r?$", RegexOptions.Multiline))
+                Headers.Add(header.Groups[1].Value, header.Groups[2].Value);
         }
 
         /// <summary>Writes an .eml file through MimeKit.</summary>

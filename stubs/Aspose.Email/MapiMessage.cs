@@ -13,18 +13,17 @@ namespace Aspose.Email.Outlook
 {
     public class MapiMessage
     {
-        internal readonly Dictionary<uint, object> values;
+        internal Dictionary<uint, object> values = new Dictionary<uint, object>();
         internal readonly Dictionary<uint, object> named = new Dictionary<uint, object>();
         internal readonly List<MailAddress> to = new List<MailAddress>(), cc = new List<MailAddress>(), bcc = new List<MailAddress>();
 
-        private MapiMessage(Dictionary<uint, object> values)
+        private MapiMessage()
         {
-            this.values = values;
             Attachments = new MapiAttachmentCollection();
         }
 
         /// <summary>Reads the item's properties, recipients and attachments (called under LibPff.Sync).</summary>
-        internal MapiMessage(IntPtr item) : this(new Dictionary<uint, object>())
+        internal MapiMessage(IntPtr item) : this()
         {
             values = LibPff.ReadRecordSet(item, 0, named);
             IntPtr recipients = IntPtr.Zero;
@@ -132,7 +131,7 @@ namespace Aspose.Email.Outlook
 
         public static MapiMessage FromMailMessage(MailMessage message)
         {
-            MapiMessage mapi = new MapiMessage(new Dictionary<uint, object>());
+            MapiMessage mapi = new MapiMessage();
             mapi.values[0x001A] = "IPM.Note";
             mapi.values[0x0037] = message.Subject;
             mapi.values[0x0E06] = message.Date;
