@@ -115,6 +115,17 @@ namespace Aspose.Email.Outlook.Pst
             return values.TryGetValue(id, out value) ? Convert.ToString(value) : string.Empty;
         }
 
+        /// <summary>The first of the values that is not empty, as text.</summary>
+        internal static string First(Dictionary<uint, object> values, params uint[] ids)
+        {
+            foreach (uint id in ids)
+            {
+                string text = Text(values, id);
+                if (text != string.Empty) return text;
+            }
+            return string.Empty;
+        }
+
         /// <summary>PR_SUBJECT without its prefix marker (a U+0001 and the prefix length).</summary>
         internal static string Subject(Dictionary<uint, object> values)
         {

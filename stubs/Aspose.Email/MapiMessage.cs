@@ -39,7 +39,7 @@ namespace Aspose.Email.Outlook
                         object type;
                         recipient.TryGetValue(0x0C15, out type);
                         List<MailAddress> list = Equals(type, 2) ? cc : Equals(type, 3) ? bcc : to;
-                        list.Add(new MailAddress(LibPff.Text(recipient, 0x3001), First(recipient, 0x39FE, 0x3003)));
+                        list.Add(new MailAddress(LibPff.Text(recipient, 0x3001), LibPff.First(recipient, 0x39FE, 0x3003)));
                     }
                 }
                 finally
@@ -57,23 +57,13 @@ namespace Aspose.Email.Outlook
                     Dictionary<uint, object> properties = LibPff.ReadRecordSet(attachment, 0, null);
                     object data;
                     properties.TryGetValue(0x3701, out data);
-                    Attachments.Add(new MapiAttachment(First(properties, 0x3707, 0x3704, 0x3001), data as byte[] ?? new byte[0]));
+                    Attachments.Add(new MapiAttachment(LibPff.First(properties, 0x3707, 0x3704, 0x3001), data as byte[] ?? new byte[0]));
                 }
                 finally
                 {
                     LibPff.Free(attachment);
                 }
             }
-        }
-
-        internal static string First(Dictionary<uint, object> values, params uint[] ids)
-        {
-            foreach (uint id in ids)
-            {
-                string text = LibPff.Text(values, id);
-                if (text != string.Empty) return text;
-            }
-            return string.Empty;
         }
 
         public string MessageClass
@@ -156,8 +146,9 @@ namespace Aspose.Email.Outlook
                 foreach (MailAddress address in cc) email.Recipients.AddCc(address.Address, address.DisplayName);
                 foreach (MailAddress address in bcc) email.Recipients.AddBcc(address.Address, address.DisplayName);
                 email.BodyText = mail.Body;
-                if (Html != string.Empty) email.BodyHtml = Html;
-                email.SentOn = mail.Date;
+                string html = Html;
+                if (html != string.Empty) email.BodyHtml = html;
+                if (mail.Date != DateTime.MinValue) email.SentOn = mail.Date;
                 foreach (MapiAttachment attachment in Attachments) email.Attachments.Add(new MemoryStream(attachment.data), attachment.LongFileName);
                 email.Save(fileName);
             }
@@ -238,7 +229,7 @@ namespace Aspose.Email.Outlook
         public MailMessage Interpret(MapiMessage message)
         {
             MailMessage mail = new MailMessage();
-            mail.From = new MailAddress(MapiMessage.First(message.values, 0x0C1A, 0x0042), MapiMessage.First(message.values, 0x5D01, 0x0C1F, 0x0065));
+            mail.From = new MailAddress(LibPff.First(message.values, 0x0C1A, 0x0042), LibPff.First(message.values, 0x5D01, 0x0C1F, 0x0065));
             mail.To.AddRange(message.to);
             mail.CC.AddRange(message.cc);
             mail.Bcc.AddRange(message.bcc);
