@@ -160,6 +160,7 @@ namespace PstToNsfConvertor
                 intAllCount = -2;
                 MailFolderCount = 0;
                 lstFolderInfo.Clear();
+                arrMailsFolder.Clear();
 
                 try
                 {

@@ -81,6 +81,9 @@ namespace PstToNsfConvertor.Tests
             Gui.Run(() =>
             {
                 MainForm form = Gui.OpenSample();
+                Gui.ChooseSample();
+                Gui.Click(form, "btnAddFile");
+                Gui.WaitFor(() => Gui.Get<object>(form, "Mypst") != null);
                 Gui.Click(form, "toolMails");
                 DataGridView grid = Gui.Rows(form, 4);
                 Assert.Contains("Re: Quarterly report", Gui.Column(grid, "Subject"));

@@ -139,14 +139,20 @@ namespace PstToNsfConvertor.Tests
             }
         }
 
-        /// <summary>MainForm as a user gets it: started, the PST chooser answered with sample.pst, the tree filled.</summary>
-        public static MainForm OpenSample()
+        /// <summary>Answers the next PST chooser with sample.pst.</summary>
+        public static void ChooseSample()
         {
             When(f => f is BrowseForm, f =>
             {
                 Find<TextBox>(f, "txtPath").Text = Sample;
                 Find<Button>(f, "btnOK").PerformClick();
             });
+        }
+
+        /// <summary>MainForm as a user gets it: started, the PST chooser answered with sample.pst, the tree filled.</summary>
+        public static MainForm OpenSample()
+        {
+            ChooseSample();
             MainForm form = new MainForm();
             form.Show();
             WaitFor(() => TreeTexts(form).Contains("Inbox(3)"));
