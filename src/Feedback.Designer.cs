@@ -18,8 +18,6 @@ namespace PstToNsfConvertor
         private void InitializeComponent()
         {
             this.label1 = new System.Windows.Forms.Label();
-            this.txtFeedback = new System.Windows.Forms.TextBox();
-            this.btnSend = new System.Windows.Forms.Button();
             this.btnExit = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
@@ -28,35 +26,16 @@ namespace PstToNsfConvertor
             this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(12, 12);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(262, 13);
+            this.label1.Size = new System.Drawing.Size(163, 13);
             this.label1.TabIndex = 0;
-            this.label1.Text = "Thank you for using the program. Please tell us your feedback:";
-            // 
-            // txtFeedback
-            // 
-            this.txtFeedback.Location = new System.Drawing.Point(15, 32);
-            this.txtFeedback.Multiline = true;
-            this.txtFeedback.Name = "txtFeedback";
-            this.txtFeedback.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.txtFeedback.Size = new System.Drawing.Size(380, 120);
-            this.txtFeedback.TabIndex = 1;
-            // 
-            // btnSend
-            // 
-            this.btnSend.Location = new System.Drawing.Point(239, 162);
-            this.btnSend.Name = "btnSend";
-            this.btnSend.Size = new System.Drawing.Size(75, 23);
-            this.btnSend.TabIndex = 2;
-            this.btnSend.Text = "Send";
-            this.btnSend.UseVisualStyleBackColor = true;
-            this.btnSend.Click += new System.EventHandler(this.btnSend_Click);
+            this.label1.Text = "Thank you for using the program.";
             // 
             // btnExit
             // 
-            this.btnExit.Location = new System.Drawing.Point(320, 162);
+            this.btnExit.Location = new System.Drawing.Point(160, 40);
             this.btnExit.Name = "btnExit";
             this.btnExit.Size = new System.Drawing.Size(75, 23);
-            this.btnExit.TabIndex = 3;
+            this.btnExit.TabIndex = 1;
             this.btnExit.Text = "Exit";
             this.btnExit.UseVisualStyleBackColor = true;
             this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
@@ -65,10 +44,8 @@ namespace PstToNsfConvertor
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(407, 197);
+            this.ClientSize = new System.Drawing.Size(247, 75);
             this.Controls.Add(this.btnExit);
-            this.Controls.Add(this.btnSend);
-            this.Controls.Add(this.txtFeedback);
             this.Controls.Add(this.label1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
@@ -85,8 +62,6 @@ namespace PstToNsfConvertor
         #endregion
 
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.TextBox txtFeedback;
-        private System.Windows.Forms.Button btnSend;
         private System.Windows.Forms.Button btnExit;
     }
 }

@@ -10,18 +10,6 @@ namespace PstToNsfConvertor
             InitializeComponent();
         }
 
-        private void btnSend_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                System.Diagnostics.Process.Start("mailto:support@bellano.com?subject=" + Uri.EscapeDataString("PST to NSF Converter feedback") + "&body=" + Uri.EscapeDataString(txtFeedback.Text));
-            }
-            catch
-            {
-            }
-            this.Close();
-        }
-
         private void btnExit_Click(object sender, EventArgs e)
         {
             this.Close();

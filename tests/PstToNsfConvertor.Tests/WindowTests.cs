@@ -72,7 +72,8 @@ namespace PstToNsfConvertor.Tests
                 Feedback feedback = Application.OpenForms.OfType<Feedback>().Single();
                 Assert.True(feedback.Visible);
                 Assert.False(form.Visible);
-                Assert.True(Gui.Find<Button>(feedback, "btnSend").Visible);
+                Assert.Equal(new[] { "btnExit", "label1" }, feedback.Controls.Cast<Control>().Select(c => c.Name).OrderBy(n => n));
+                Assert.True(Gui.Find<Button>(feedback, "btnExit").Visible);
                 Gui.Dismiss(feedback);
 
                 form.Show();
