@@ -1757,6 +1757,7 @@ try{
             int i = 1;
             foreach (DataGridViewRow dgvr in dataGridView1.Rows)
             {
+                dgvr.Cells[0].Value = (i - 1).ToString();
                 dgvr.Cells[1].Value = i.ToString();
                 i++;
             }

@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -47,6 +48,11 @@ namespace PstToNsfConvertor.Tests
                 Assert.Equal("Sub:- Team lunch on Friday", Gui.Find<Label>(form, "lblSubject").Text);
                 Assert.Equal("To:-Pat Sample; Carol Demo", Gui.Find<Label>(form, "lblTo").Text);
                 Assert.Equal("Bob Tester <bob.tester@example.org>", Gui.Find<Label>(form, "lblEmail").Text);
+
+                // a row clicked after sorting previews that row
+                grid.Sort(grid.Columns["Subject"], ListSortDirection.Ascending);
+                Gui.Enter(grid, "Subject", "Password policy reminder");
+                Assert.Equal("Sub:- Password policy reminder", Gui.Find<Label>(form, "lblSubject").Text);
 
                 Gui.Close(form);
             });
