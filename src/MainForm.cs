@@ -914,7 +914,7 @@ namespace PstToNsfConvertor
                                     if (mailmsg.Headers["X-Originating-IP"] != null)
                                     {
                                         string ip = mailmsg.Headers["X-Originating-IP"].ToString();
-                                        tb += "<tr><td>IP Address</td><td>" + ip.Trim() + "</td></tr>";
+                                        tb += "<tr><td>IP Address</td><td>" + System.Net.WebUtility.HtmlEncode(ip.Trim()) + "</td></tr>";
                                     }
                                 }
                                 catch
@@ -1886,7 +1886,7 @@ try{
         {
             try
             {
-                MHeader = dataGridView1.SelectedRows[0].Cells["Header"].Value.ToString();
+                MHeader = System.Net.WebUtility.HtmlEncode(dataGridView1.SelectedRows[0].Cells["Header"].Value.ToString());
                 lblTextBody.Navigate("about:blank");
                 lblTextBody.Document.OpenNew(false);
                 lblTextBody.Document.Write(MHeader);

@@ -69,7 +69,9 @@ namespace PstToNsfConvertor.Tests
                 Assert.Contains("X-Originating-IP: [127.0.0.1]", (string)report.Cells["Header"].Value);
 
                 Gui.Click(form, "toolHeaders");
-                Assert.Equal(report.Cells["Header"].Value, Gui.Get<string>(form, "MHeader"));
+                string headers = Gui.Get<string>(form, "MHeader");
+                Assert.Contains("From: Alice Example &lt;alice@example.com&gt;", headers);
+                Assert.DoesNotContain("<", headers);
                 string additional = (string)report.Cells["Additional"].Value;
                 Assert.Contains("<tr><td>IP Address</td><td>[127.0.0.1]</td></tr>", additional);
                 Assert.Contains("<td>PR_MESSAGE_CLASS</td><td>IPM.Note</td>", additional);
