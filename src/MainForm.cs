@@ -245,7 +245,7 @@ namespace PstToNsfConvertor
         public void MakeTreeViewMenu(FolderInfo folderInfo, PersonalStorage pst, TreeNodeCollection node,int nodepos)
         {
             int i = 0;
-            while (i < 30)
+            while (true)
             {
                 try
                 {
@@ -255,7 +255,7 @@ namespace PstToNsfConvertor
                 catch
                 {
                     nodepos  = i - 1;
-                    i = 100;
+                    break;
                 }
             }
 
