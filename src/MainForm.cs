@@ -1662,7 +1662,7 @@ try{
         {
             try
             {
-                folderBrowserDialog2.ShowDialog();
+                if (folderBrowserDialog2.ShowDialog() != DialogResult.OK) return;
                 string path = folderBrowserDialog2.SelectedPath;
                 MapiAttachmentCollection Atc = Gmsg.Attachments;
                 MapiAttachment MAtt = Atc[lstAttachment.SelectedIndex];
