@@ -1400,19 +1400,11 @@ try{
                         strbody.Append("</td>");
                         strbody.Append("</tr>");
                     }
-                    if (!string.IsNullOrEmpty(Convert.ToString(row.Cells[6].Value)))
-                    {
-                        strbody.Append("<tr>");
-                        strbody.Append("<td>");
-                        strbody.Append("Business Address:- " + Convert.ToString(row.Cells[6].Value));
-                        strbody.Append("</td>");
-                        strbody.Append("</tr>");
-                    }
                     if (!string.IsNullOrEmpty(Convert.ToString(row.Cells[7].Value)))
                     {
                         strbody.Append("<tr>");
                         strbody.Append("<td>");
-                        strbody.Append("Business Phone No:- " + Convert.ToString(row.Cells[7].Value));
+                        strbody.Append("Business Address:- " + Convert.ToString(row.Cells[7].Value));
                         strbody.Append("</td>");
                         strbody.Append("</tr>");
                     }
@@ -1420,7 +1412,7 @@ try{
                     {
                         strbody.Append("<tr>");
                         strbody.Append("<td>");
-                        strbody.Append("HomePhoneNo:- " + Convert.ToString(row.Cells[8].Value));
+                        strbody.Append("Business Phone No:- " + Convert.ToString(row.Cells[8].Value));
                         strbody.Append("</td>");
                         strbody.Append("</tr>");
                     }
@@ -1428,7 +1420,7 @@ try{
                     {
                         strbody.Append("<tr>");
                         strbody.Append("<td>");
-                        strbody.Append("BusinessFaxNo:- " + Convert.ToString(row.Cells[9].Value));
+                        strbody.Append("HomePhoneNo:- " + Convert.ToString(row.Cells[9].Value));
                         strbody.Append("</td>");
                         strbody.Append("</tr>");
                     }
@@ -1436,7 +1428,7 @@ try{
                     {
                         strbody.Append("<tr>");
                         strbody.Append("<td>");
-                        strbody.Append("MobilePhoneNo:- " + Convert.ToString(row.Cells[10].Value));
+                        strbody.Append("BusinessFaxNo:- " + Convert.ToString(row.Cells[10].Value));
                         strbody.Append("</td>");
                         strbody.Append("</tr>");
                     }
@@ -1444,7 +1436,7 @@ try{
                     {
                         strbody.Append("<tr>");
                         strbody.Append("<td>");
-                        strbody.Append("HomeAddress:- " + Convert.ToString(row.Cells[11].Value));
+                        strbody.Append("MobilePhoneNo:- " + Convert.ToString(row.Cells[11].Value));
                         strbody.Append("</td>");
                         strbody.Append("</tr>");
                     }
@@ -1452,7 +1444,7 @@ try{
                     {
                         strbody.Append("<tr>");
                         strbody.Append("<td>");
-                        strbody.Append("Work Address City:- " + Convert.ToString(row.Cells[12].Value));
+                        strbody.Append("HomeAddress:- " + Convert.ToString(row.Cells[12].Value));
                         strbody.Append("</td>");
                         strbody.Append("</tr>");
                     }
@@ -1460,7 +1452,7 @@ try{
                     {
                         strbody.Append("<tr>");
                         strbody.Append("<td>");
-                        strbody.Append("Work Address:- " + Convert.ToString(row.Cells[13].Value));
+                        strbody.Append("Work Address City:- " + Convert.ToString(row.Cells[13].Value));
                         strbody.Append("</td>");
                         strbody.Append("</tr>");
                     }
@@ -1468,7 +1460,7 @@ try{
                     {
                         strbody.Append("<tr>");
                         strbody.Append("<td>");
-                        strbody.Append("Work Address Country:- " + Convert.ToString(row.Cells[14].Value));
+                        strbody.Append("Work Address:- " + Convert.ToString(row.Cells[14].Value));
                         strbody.Append("</td>");
                         strbody.Append("</tr>");
                     }
@@ -1476,7 +1468,7 @@ try{
                     {
                         strbody.Append("<tr>");
                         strbody.Append("<td>");
-                        strbody.Append("Work Address Postal Code:- " + Convert.ToString(row.Cells[15].Value));
+                        strbody.Append("Work Address Country:- " + Convert.ToString(row.Cells[15].Value));
                         strbody.Append("</td>");
                         strbody.Append("</tr>");
                     }
@@ -1484,7 +1476,7 @@ try{
                     {
                         strbody.Append("<tr>");
                         strbody.Append("<td>");
-                        strbody.Append("Work Address State:- " + Convert.ToString(row.Cells[16].Value));
+                        strbody.Append("Work Address Postal Code:- " + Convert.ToString(row.Cells[16].Value));
                         strbody.Append("</td>");
                         strbody.Append("</tr>");
                     }
@@ -1492,7 +1484,7 @@ try{
                     {
                         strbody.Append("<tr>");
                         strbody.Append("<td>");
-                        strbody.Append("Work Address Street:- " + Convert.ToString(row.Cells[17].Value));
+                        strbody.Append("Work Address State:- " + Convert.ToString(row.Cells[17].Value));
                         strbody.Append("</td>");
                         strbody.Append("</tr>");
                     }
@@ -1500,7 +1492,7 @@ try{
                     {
                         strbody.Append("<tr>");
                         strbody.Append("<td>");
-                        strbody.Append("Department:- " + Convert.ToString(row.Cells[18].Value));
+                        strbody.Append("Work Address Street:- " + Convert.ToString(row.Cells[18].Value));
                         strbody.Append("</td>");
                         strbody.Append("</tr>");
                     }
@@ -1508,7 +1500,7 @@ try{
                     {
                         strbody.Append("<tr>");
                         strbody.Append("<td>");
-                        strbody.Append("Home Address City:- " + Convert.ToString(row.Cells[19].Value));
+                        strbody.Append("Department:- " + Convert.ToString(row.Cells[19].Value));
                         strbody.Append("</td>");
                         strbody.Append("</tr>");
                     }
@@ -1516,7 +1508,7 @@ try{
                     {
                         strbody.Append("<tr>");
                         strbody.Append("<td>");
-                        strbody.Append("Home Address Country:- " + Convert.ToString(row.Cells[20].Value));
+                        strbody.Append("Home Address City:- " + Convert.ToString(row.Cells[20].Value));
                         strbody.Append("</td>");
                         strbody.Append("</tr>");
                     }
@@ -1524,7 +1516,7 @@ try{
                     {
                         strbody.Append("<tr>");
                         strbody.Append("<td>");
-                        strbody.Append("Home Address Postal Code:- " + Convert.ToString(row.Cells[21].Value));
+                        strbody.Append("Home Address Country:- " + Convert.ToString(row.Cells[21].Value));
                         strbody.Append("</td>");
                         strbody.Append("</tr>");
                     }
@@ -1532,7 +1524,7 @@ try{
                     {
                         strbody.Append("<tr>");
                         strbody.Append("<td>");
-                        strbody.Append("Home Address State:- " + Convert.ToString(row.Cells[22].Value));
+                        strbody.Append("Home Address Postal Code:- " + Convert.ToString(row.Cells[22].Value));
                         strbody.Append("</td>");
                         strbody.Append("</tr>");
                     }
@@ -1540,7 +1532,7 @@ try{
                     {
                         strbody.Append("<tr>");
                         strbody.Append("<td>");
-                        strbody.Append("Home Address Street:- " + Convert.ToString(row.Cells[23].Value));
+                        strbody.Append("Home Address State:- " + Convert.ToString(row.Cells[23].Value));
                         strbody.Append("</td>");
                         strbody.Append("</tr>");
                     }
@@ -1548,7 +1540,15 @@ try{
                     {
                         strbody.Append("<tr>");
                         strbody.Append("<td>");
-                        strbody.Append("Home Fax:- " + Convert.ToString(row.Cells[24].Value));
+                        strbody.Append("Home Address Street:- " + Convert.ToString(row.Cells[24].Value));
+                        strbody.Append("</td>");
+                        strbody.Append("</tr>");
+                    }
+                    if (!string.IsNullOrEmpty(Convert.ToString(row.Cells[25].Value)))
+                    {
+                        strbody.Append("<tr>");
+                        strbody.Append("<td>");
+                        strbody.Append("Home Fax:- " + Convert.ToString(row.Cells[25].Value));
                         strbody.Append("</td>");
                         strbody.Append("</tr>");
                     }
