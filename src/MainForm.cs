@@ -31,7 +31,7 @@ namespace PstToNsfConvertor
         #region All Variable...
         List<MailMessage> lstMail = new List<MailMessage>();
         ArrayList arrFiles = new ArrayList();
-        string h, i;
+        string pstName, oldPstName;
         string ParentFolder = null;
         System.Threading.Thread MainThread = null;
         List<FolderInfoClass> lstFolderInfo = new List<FolderInfoClass>();
@@ -60,11 +60,11 @@ namespace PstToNsfConvertor
         {
             get
             {
-                return h;
+                return pstName;
             }
             set
             {
-                h = value;
+                pstName = value;
             }
         }
 
@@ -72,11 +72,11 @@ namespace PstToNsfConvertor
         {
             get
             {
-                return i;
+                return oldPstName;
             }
             set
             {
-                i = value;
+                oldPstName = value;
             }
         }
         #endregion
