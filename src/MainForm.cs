@@ -492,69 +492,69 @@ namespace PstToNsfConvertor
                                 contacts++;
                                 MapiMessage msg1 = Mypst.ExtractMessage(info);
                                 MapiContact contact = (MapiContact)msg1.ToMapiMessageItem();
-                                string a = contact.NameInfo.DisplayName;
-                                string a1 = contact.ProfessionalInfo.CompanyName;
-                                string a2 = string.Empty;
-                                string a3 = Convert.ToString(contact.ElectronicAddresses.Email1.EmailAddress);
-                                string a4 = Convert.ToString(contact.ElectronicAddresses.Email2.EmailAddress);
-                                string a5 = Convert.ToString(contact.ElectronicAddresses.Email3.EmailAddress);
+                                string fullName = contact.NameInfo.DisplayName;
+                                string company = contact.ProfessionalInfo.CompanyName;
+                                string emails = string.Empty;
+                                string email1 = contact.ElectronicAddresses.Email1.EmailAddress;
+                                string email2 = contact.ElectronicAddresses.Email2.EmailAddress;
+                                string email3 = contact.ElectronicAddresses.Email3.EmailAddress;
 
 
-                                if (a3 == null) a3 = string.Empty;
-                                if (a4 == null) a4 = string.Empty;
-                                if (a5 == null) a5 = string.Empty;
+                                if (email1 == null) email1 = string.Empty;
+                                if (email2 == null) email2 = string.Empty;
+                                if (email3 == null) email3 = string.Empty;
 
 
-                                if (a3 != string.Empty && a4 != string.Empty && a5 != string.Empty)
+                                if (email1 != string.Empty && email2 != string.Empty && email3 != string.Empty)
                                 {
-                                    a2 = Convert.ToString(contact.ElectronicAddresses.Email1.EmailAddress) + "  , " + Convert.ToString(contact.ElectronicAddresses.Email2.EmailAddress) + " ,  " + Convert.ToString(contact.ElectronicAddresses.Email3.EmailAddress);
+                                    emails = contact.ElectronicAddresses.Email1.EmailAddress + "  , " + contact.ElectronicAddresses.Email2.EmailAddress + " ,  " + contact.ElectronicAddresses.Email3.EmailAddress;
                                 }
-                                else if (a3 != string.Empty && a4 != string.Empty && a5 == string.Empty)
-                                    a2 = Convert.ToString(contact.ElectronicAddresses.Email1.EmailAddress) + "  , " + Convert.ToString(contact.ElectronicAddresses.Email2.EmailAddress);
-                                else if (a3 != string.Empty && a4 == string.Empty && a5 != string.Empty)
-                                    a2 = Convert.ToString(contact.ElectronicAddresses.Email1.EmailAddress) + "  , " + Convert.ToString(contact.ElectronicAddresses.Email3.EmailAddress);
-                                else if (a3 == string.Empty && a4 != string.Empty && a5 != string.Empty)
-                                    a2 = Convert.ToString(contact.ElectronicAddresses.Email2.EmailAddress) + "  , " + Convert.ToString(contact.ElectronicAddresses.Email3.EmailAddress);
-                                else if (a3 != string.Empty && a4 == string.Empty && a5 == string.Empty)
-                                    a2 = Convert.ToString(contact.ElectronicAddresses.Email1.EmailAddress);
-                                else if (a3 == string.Empty && a4 != string.Empty && a5 == string.Empty)
-                                    a2 = Convert.ToString(contact.ElectronicAddresses.Email2.EmailAddress);
-                                else if (a3 == string.Empty && a4 == string.Empty && a5 != string.Empty)
-                                    a2 = Convert.ToString(contact.ElectronicAddresses.Email3.EmailAddress);
-                                else if (a3 == string.Empty && a4 == string.Empty && a5 == string.Empty)
-                                    a2 = string.Empty;
+                                else if (email1 != string.Empty && email2 != string.Empty && email3 == string.Empty)
+                                    emails = contact.ElectronicAddresses.Email1.EmailAddress + "  , " + contact.ElectronicAddresses.Email2.EmailAddress;
+                                else if (email1 != string.Empty && email2 == string.Empty && email3 != string.Empty)
+                                    emails = contact.ElectronicAddresses.Email1.EmailAddress + "  , " + contact.ElectronicAddresses.Email3.EmailAddress;
+                                else if (email1 == string.Empty && email2 != string.Empty && email3 != string.Empty)
+                                    emails = contact.ElectronicAddresses.Email2.EmailAddress + "  , " + contact.ElectronicAddresses.Email3.EmailAddress;
+                                else if (email1 != string.Empty && email2 == string.Empty && email3 == string.Empty)
+                                    emails = contact.ElectronicAddresses.Email1.EmailAddress;
+                                else if (email1 == string.Empty && email2 != string.Empty && email3 == string.Empty)
+                                    emails = contact.ElectronicAddresses.Email2.EmailAddress;
+                                else if (email1 == string.Empty && email2 == string.Empty && email3 != string.Empty)
+                                    emails = contact.ElectronicAddresses.Email3.EmailAddress;
+                                else if (email1 == string.Empty && email2 == string.Empty && email3 == string.Empty)
+                                    emails = string.Empty;
 
 
-                                string a6 = contact.ProfessionalInfo.Title;
-                                string a7 = contact.PersonalInfo.BusinessHomePage;
-                                string a8 = contact.PhysicalAddresses.WorkAddress.Address;
-                                string a9 = Convert.ToString(contact.Telephones.BusinessTelephoneNumber);
-                                string a10 = Convert.ToString(contact.Telephones.Business2TelephoneNumber);
-                                string a11 = string.Empty;
+                                string jobTitle = contact.ProfessionalInfo.Title;
+                                string webPage = contact.PersonalInfo.BusinessHomePage;
+                                string businessAddress = contact.PhysicalAddresses.WorkAddress.Address;
+                                string businessPhone = contact.Telephones.BusinessTelephoneNumber;
+                                string businessPhone2 = contact.Telephones.Business2TelephoneNumber;
+                                string businessPhones = string.Empty;
 
 
-                                if (a9 == null) a9 = string.Empty;
-                                if (a10 == null) a10 = string.Empty;
+                                if (businessPhone == null) businessPhone = string.Empty;
+                                if (businessPhone2 == null) businessPhone2 = string.Empty;
 
-                                if (a9 != string.Empty && a10 != string.Empty) a11 = Convert.ToString(contact.Telephones.BusinessTelephoneNumber) + " , " + contact.Telephones.Business2TelephoneNumber;
-                                else if (a9 == string.Empty && a10 != string.Empty) a11 = Convert.ToString(contact.Telephones.Business2TelephoneNumber);
-                                if (a9 != string.Empty && a10 == string.Empty) a11 = Convert.ToString(contact.Telephones.BusinessTelephoneNumber);
-
-
-                                string a12 = contact.Telephones.HomeTelephoneNumber;
-                                string a13 = contact.Telephones.Home2TelephoneNumber;
-                                if (a12 == null) a12 = string.Empty;
-                                if (a13 == null) a13 = string.Empty;
+                                if (businessPhone != string.Empty && businessPhone2 != string.Empty) businessPhones = contact.Telephones.BusinessTelephoneNumber + " , " + contact.Telephones.Business2TelephoneNumber;
+                                else if (businessPhone == string.Empty && businessPhone2 != string.Empty) businessPhones = contact.Telephones.Business2TelephoneNumber;
+                                if (businessPhone != string.Empty && businessPhone2 == string.Empty) businessPhones = contact.Telephones.BusinessTelephoneNumber;
 
 
-                                string a14 = string.Empty;
-                                if (a12 != string.Empty && a13 != string.Empty) a14 = Convert.ToString(contact.Telephones.HomeTelephoneNumber) + " , " + Convert.ToString(contact.Telephones.Home2TelephoneNumber);
-                                else if (a12 != string.Empty && a13 == string.Empty) a14 = Convert.ToString(contact.Telephones.HomeTelephoneNumber);
-                                else if (a12 == string.Empty && a13 != string.Empty) a14 = Convert.ToString(contact.Telephones.Home2TelephoneNumber);
+                                string homePhone = contact.Telephones.HomeTelephoneNumber;
+                                string homePhone2 = contact.Telephones.Home2TelephoneNumber;
+                                if (homePhone == null) homePhone = string.Empty;
+                                if (homePhone2 == null) homePhone2 = string.Empty;
 
-                                string a15 = contact.ElectronicAddresses.BusinessFax.FaxNumber;
-                                string a16 = contact.Telephones.MobileTelephoneNumber;
-                                string a17 = contact.PhysicalAddresses.HomeAddress.Address;
+
+                                string homePhones = string.Empty;
+                                if (homePhone != string.Empty && homePhone2 != string.Empty) homePhones = contact.Telephones.HomeTelephoneNumber + " , " + contact.Telephones.Home2TelephoneNumber;
+                                else if (homePhone != string.Empty && homePhone2 == string.Empty) homePhones = contact.Telephones.HomeTelephoneNumber;
+                                else if (homePhone == string.Empty && homePhone2 != string.Empty) homePhones = contact.Telephones.Home2TelephoneNumber;
+
+                                string businessFax = contact.ElectronicAddresses.BusinessFax.FaxNumber;
+                                string mobilePhone = contact.Telephones.MobileTelephoneNumber;
+                                string homeAddress = contact.PhysicalAddresses.HomeAddress.Address;
 
 
                                 #region Bind GridView
@@ -569,84 +569,84 @@ namespace PstToNsfConvertor
                                 }
                                 try
                                 {
-                                    co.FullName = a.Trim();
+                                    co.FullName = fullName.Trim();
                                 }
                                 catch
                                 {
                                 }
                                 try
                                 {
-                                    co.Company = a1.Trim();
+                                    co.Company = company.Trim();
                                 }
                                 catch
                                 {
                                 }
                                 try
                                 {
-                                    co.Email = a2 ;
+                                    co.Email = emails ;
                                 }
                                 catch
                                 {
                                 }
                                 try
                                 {
-                                    co.JobTitle = a6;
+                                    co.JobTitle = jobTitle;
                                 }
                                 catch
                                 {
                                 }
                                 try
                                 {
-                                    co.WebPageAddress = a7;
+                                    co.WebPageAddress = webPage;
                                 }
                                 catch
                                 {
                                 }
                                 try
                                 {
-                                    co.BusinessAddress = a8;
+                                    co.BusinessAddress = businessAddress;
                                 }
                                 catch
                                 {
                                 }
                                 try
                                 {
-                                    co.BusinessPhoneNo = a11;
+                                    co.BusinessPhoneNo = businessPhones;
                                 }
                                 catch
                                 {
                                 }
                                 try
                                 {
-                                    co.HomePhoneNo = a14;
+                                    co.HomePhoneNo = homePhones;
                                 }
                                 catch
                                 {
                                 }
                                 try
                                 {
-                                    co.BusinessFaxNo = a15;
+                                    co.BusinessFaxNo = businessFax;
                                 }
                                 catch
                                 {
                                 }
                                 try
                                 {
-                                    co.BusinessFaxNo = a15;
+                                    co.BusinessFaxNo = businessFax;
                                 }
                                 catch
                                 {
                                 }
                                 try
                                 {
-                                    co.MobilePhoneNo = a16;
+                                    co.MobilePhoneNo = mobilePhone;
                                 }
                                 catch
                                 {
                                 }
                                 try
                                 {
-                                    co.HomeAddress = a17;
+                                    co.HomeAddress = homeAddress;
                                 }
                                 catch
                                 {
