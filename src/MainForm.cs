@@ -286,12 +286,6 @@ namespace PstToNsfConvertor
                         nodes[nodes.Count - 1].ImageIndex = 1;
                         toolContacts.Tag = folderInfo.RetrieveFullPath();
                         toolContacts.Text = "Contacts (" + count + ")";
-
-
-
-                        FolderInfo fbi = Mypst.GetFolderById(toolContacts.Tag.ToString());
-                        FolderInfo fd5 = Mypst.RootFolder.GetSubFolder(toolContacts.Tag.ToString());
-
                     }
                     else if (value.ToLower().Trim().Contains("calendar"))
                     {

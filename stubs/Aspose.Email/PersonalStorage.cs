@@ -46,11 +46,6 @@ namespace Aspose.Email.Outlook.Pst
             return pst;
         }
 
-        public FolderInfo GetFolderById(string entryId)
-        {
-            return RootFolder.Find(entryId);
-        }
-
         public MapiMessage ExtractMessage(MessageInfo info)
         {
             return ExtractMessage(info.EntryIdString);
@@ -184,17 +179,6 @@ namespace Aspose.Email.Outlook.Pst
         public string RetrieveFullPath()
         {
             return parent == null ? "\\" : parent.RetrieveFullPath().TrimEnd('\\') + "\\" + DisplayName;
-        }
-
-        internal FolderInfo Find(string entryId)
-        {
-            if (id.ToString() == entryId) return this;
-            foreach (FolderInfo sub in subFolders)
-            {
-                FolderInfo found = sub.Find(entryId);
-                if (found != null) return found;
-            }
-            return null;
         }
     }
 
