@@ -402,9 +402,8 @@ namespace PstToNsfConvertor
 
                 #endregion
                 FolderInfo fbi = Mypst.RootFolder;
-                foreach (object obj in arrFolders)
+                foreach (string Folder in arrFolders)
                 {
-                    string Folder = (string)obj;
                     fbi = fbi.GetSubFolder(Folder);
                 }
 
@@ -415,20 +414,20 @@ namespace PstToNsfConvertor
                     {
                         dataGridView1.Rows.RemoveAt(0);
                     }
-                if (fbi.DisplayName.ToString().ToLower().Contains("contacts"))
+                if (fbi.DisplayName.ToLower().Contains("contacts"))
                 {
                     MakeContactDatatable();
 
                 }
-                else if (fbi.DisplayName.ToString().ToLower().Contains("calendar"))
+                else if (fbi.DisplayName.ToLower().Contains("calendar"))
                 {
                     MakecalendarDatatable();
                 }
-                else if (fbi.DisplayName.ToString().ToLower().Contains("tasks"))
+                else if (fbi.DisplayName.ToLower().Contains("tasks"))
                 {
                     MakeTasksDatatable();
                 }
-                else if (fbi.DisplayName.ToString().ToLower().Contains("notes"))
+                else if (fbi.DisplayName.ToLower().Contains("notes"))
                 {
                     MakeNotesDatatable();
                 }
@@ -750,7 +749,7 @@ namespace PstToNsfConvertor
                                 MailMessage mailmsg=mi.Interpret(msg1);
                                 lstMail.Add(mailmsg);
                             }
-                            else if (fbi.DisplayName.ToString().ToLower().Contains("calendar"))
+                            else if (fbi.DisplayName.ToLower().Contains("calendar"))
                             {
                                 BindContextMenu("other");
                                 MapiMessage msg1 = Mypst.ExtractMessage(info);
@@ -776,7 +775,7 @@ namespace PstToNsfConvertor
                               
                                 BindGridCalendar(co);
                             }
-                            else if (fbi.DisplayName.ToString().ToLower().Contains("tasks"))
+                            else if (fbi.DisplayName.ToLower().Contains("tasks"))
                             {
                                 BindContextMenu("other");
                                 MapiMessage msg1 = Mypst.ExtractMessage(info);
@@ -806,7 +805,7 @@ namespace PstToNsfConvertor
 
                                 BindGridTasks(co);
                             }
-                            else if (fbi.DisplayName.ToString().ToLower().Contains("notes"))
+                            else if (fbi.DisplayName.ToLower().Contains("notes"))
                             {
                                 BindContextMenu("other");
                                 MapiMessage msg1 = Mypst.ExtractMessage(info);
@@ -843,7 +842,7 @@ namespace PstToNsfConvertor
 
                                 try { if (!string.IsNullOrEmpty(info.Subject)) a_Subject = info.Subject; }
                                 catch { }
-                                try { if (!string.IsNullOrEmpty(info.DisplayTo.ToString())) a_DTo = info.DisplayTo.ToString(); }
+                                try { if (!string.IsNullOrEmpty(info.DisplayTo)) a_DTo = info.DisplayTo; }
                                 catch { }
                                 try { if (!string.IsNullOrEmpty(Convert.ToString(mailmsg.From))) a_Sender = Convert.ToString(mailmsg.From); }
                                 catch { }
@@ -858,7 +857,7 @@ namespace PstToNsfConvertor
                                 catch { }
 
                                 string fName = "Inbox";
-                                if (fbi.DisplayName.ToString().ToLower().Contains("journal")) fName = "journal";
+                                if (fbi.DisplayName.ToLower().Contains("journal")) fName = "journal";
 
                                 try
                                 {
@@ -917,7 +916,7 @@ namespace PstToNsfConvertor
                                 tb += "</table>";
                                 try
                                 {
-                                    co.Additional = tb.ToString();
+                                    co.Additional = tb;
                                 }
                                 catch
                                 {
@@ -1590,7 +1589,7 @@ try{
                     catch { }
                     try
                     {
-                        if (!string.IsNullOrEmpty(Convert.ToString(from))) lblEmail.Text = Convert.ToString(from);
+                        if (!string.IsNullOrEmpty(from)) lblEmail.Text = from;
                     }
                     catch { }
                     try
@@ -1765,7 +1764,7 @@ try{
                 MakecalendarDatatable();
                 string[] arr1 = toolcalendar.Tag.ToString().Split('\\');
                 ArrayList arr = new ArrayList();
-                for (int d = 1; d < arr1.Length; d++) arr.Add(arr1[d].ToString());
+                for (int d = 1; d < arr1.Length; d++) arr.Add(arr1[d]);
                 toolcalendar.Checked = true;
                 MainThread = new System.Threading.Thread(delegate() { CorePartForReadFile(arr); });
                 MainThread.Start();
@@ -1784,7 +1783,7 @@ try{
 
                 string[] arr1 = toolContacts.Tag.ToString().Split('\\');
                 ArrayList arr = new ArrayList();
-                for (int d = 1; d < arr1.Length; d++) arr.Add(arr1[d].ToString());
+                for (int d = 1; d < arr1.Length; d++) arr.Add(arr1[d]);
                 toolContacts.Checked = true;
                 MainThread = new System.Threading.Thread(delegate() { CorePartForReadFile(arr); });
                 MainThread.Start();
@@ -1805,7 +1804,7 @@ try{
                 MakeInboxDatatable();
                 string[] arr1 = toolJournals.Tag.ToString().Split('\\');
                 ArrayList arr = new ArrayList();
-                for (int d = 1; d < arr1.Length; d++) arr.Add(arr1[d].ToString());
+                for (int d = 1; d < arr1.Length; d++) arr.Add(arr1[d]);
                 toolJournals.Checked = true;
                 MainThread = new System.Threading.Thread(delegate() { CorePartForReadFile(arr); });
                 MainThread.Start();
@@ -1848,7 +1847,7 @@ try{
 
                 string[] arr1 = toolTasks.Tag.ToString().Split('\\');
                 ArrayList arr = new ArrayList();
-                for (int d = 1; d < arr1.Length; d++) arr.Add(arr1[d].ToString());
+                for (int d = 1; d < arr1.Length; d++) arr.Add(arr1[d]);
                 toolTasks.Checked = true;
                 MainThread = new System.Threading.Thread(delegate() { CorePartForReadFile(arr); });
                 MainThread.Start();
@@ -1867,7 +1866,7 @@ try{
                 {
                     string[] arr1 = str.Trim().Split('\\');
                     ArrayList arr = new ArrayList();
-                    for (int d = 1; d < arr1.Length; d++) arr.Add(arr1[d].ToString());
+                    for (int d = 1; d < arr1.Length; d++) arr.Add(arr1[d]);
                     CorePartForReadFile(arr);
                 }
             }
