@@ -1913,10 +1913,9 @@ try{
                 SetButtonStyle(ref toolAttachments);
                 #region Finding and Discovering Gmsg
                 string GUID = dataGridView1.SelectedRows[0].Cells["GUID"].Value.ToString();
-                MapiMessage Global_Msg = Mypst_Copy.ExtractMessage(GUID);
-                Gmsg = Global_Msg;
+                Gmsg = Mypst_Copy.ExtractMessage(GUID);
                 lstAttachment.Items.Clear();
-                foreach (MapiAttachment att in Global_Msg.Attachments)
+                foreach (MapiAttachment att in Gmsg.Attachments)
                 {
                     try
                     {
@@ -2195,8 +2194,8 @@ try{
                     try
                     {
                         string GUID = dataGridView1.SelectedRows[0].Cells["GUID"].Value.ToString();
-                        MapiMessage Global_Msg = Mypst_Copy.ExtractMessage(GUID);
-                        Global_Msg.Save(saveFileDialog1.FileName.Trim());
+                        MapiMessage msg = Mypst_Copy.ExtractMessage(GUID);
+                        msg.Save(saveFileDialog1.FileName.Trim());
                         System.Windows.Forms.MessageBox.Show("Successfully saved.");
                     }
                     catch
@@ -2222,11 +2221,11 @@ try{
                 try
                 {
                     string GUID = dataGridView1.SelectedRows[0].Cells["GUID"].Value.ToString();
-                    MapiMessage Global_Msg = Mypst_Copy.ExtractMessage(GUID);
+                    MapiMessage msg = Mypst_Copy.ExtractMessage(GUID);
 
 
-                    MailMessageInterpretor mailInterpretor = MailMessageInterpretorFactory.Instance.GetIntepretor(Global_Msg.MessageClass);
-                    MailMessage mailmsg = mailInterpretor.Interpret(Global_Msg);
+                    MailMessageInterpretor mailInterpretor = MailMessageInterpretorFactory.Instance.GetIntepretor(msg.MessageClass);
+                    MailMessage mailmsg = mailInterpretor.Interpret(msg);
 
                     mailmsg.Save(saveFileDialog2.FileName.Trim());
                     System.Windows.Forms.MessageBox.Show("Successfully saved.");
