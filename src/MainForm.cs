@@ -2273,8 +2273,8 @@ try{
 
                     try
                     {
-                        string text5 = dataGridView1.Rows[dataGridView1.SelectedRows[0].Index].Cells["BusinessPhoneNo"].Value.ToString();
-                        string[] arr = text5.Split(',');
+                        string businessPhones = dataGridView1.Rows[dataGridView1.SelectedRows[0].Index].Cells["BusinessPhoneNo"].Value.ToString();
+                        string[] arr = businessPhones.Split(',');
                         if (arr.Length > 0) contact.Telephones.BusinessTelephoneNumber = arr[0].Trim();
                         if (arr.Length > 1) contact.Telephones.Business2TelephoneNumber = arr[1].Trim();
                     }
@@ -2282,8 +2282,8 @@ try{
 
                     try
                     {
-                        string text6 = dataGridView1.Rows[dataGridView1.SelectedRows[0].Index].Cells["HomePhoneNo"].Value.ToString();
-                        string[] arr = text6.Split(',');
+                        string homePhones = dataGridView1.Rows[dataGridView1.SelectedRows[0].Index].Cells["HomePhoneNo"].Value.ToString();
+                        string[] arr = homePhones.Split(',');
                         if (arr.Length > 0) contact.Telephones.HomeTelephoneNumber = arr[0].Trim();
                         if (arr.Length > 1) contact.Telephones.Home2TelephoneNumber = arr[1].Trim();
                     }
