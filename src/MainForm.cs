@@ -2406,7 +2406,7 @@ try{
             }
     
             arrSelectedFolders.Clear();
-            CallRecursive(treeViewLeftMenu);
+            AddCheckedFolders(treeViewLeftMenu);
 
 
 
@@ -2418,7 +2418,7 @@ try{
             c.ShowDialog();
         }
 
-        void PrintRecursive(TreeNode treeNode)
+        void AddCheckedNodes(TreeNode treeNode)
         {
             try
             {
@@ -2426,7 +2426,7 @@ try{
 
             foreach (TreeNode tn in treeNode.Nodes)
             {
-                try { PrintRecursive(tn); }
+                try { AddCheckedNodes(tn); }
                 catch { }
             }
                 }
@@ -2435,14 +2435,14 @@ try{
             }
         }
 
-        void CallRecursive(TreeView treeView)
+        void AddCheckedFolders(TreeView treeView)
         {
             try
             {
             TreeNodeCollection nodes = treeView.Nodes;
             foreach (TreeNode n in nodes)
             {
-                try { PrintRecursive(n); }
+                try { AddCheckedNodes(n); }
                 catch { }
             }
                 }
