@@ -1824,7 +1824,7 @@ try{
                 uncheckAll();
                 MakeInboxDatatable();
 
-                MainThread = new System.Threading.Thread(delegate() { CallDATA(); });
+                MainThread = new System.Threading.Thread(delegate() { ReadMailFolders(); });
                 MainThread.Start();
 
                 toolMails.Checked = true;
@@ -1857,7 +1857,7 @@ try{
             }
         }
 
-        void CallDATA()
+        void ReadMailFolders()
         {
             try
             {
