@@ -33,7 +33,7 @@ namespace PstToNsfConvertor
         ArrayList arrFiles = new ArrayList();
         string pstName, oldPstName;
         string ParentFolder = null;
-        System.Threading.Thread MainThread = null;
+        System.Threading.Thread ReadThread = null;
         List<FolderInfoClass> lstFolderInfo = new List<FolderInfoClass>();
         ArrayList arrMailsFolder = new ArrayList();
         int MailFolderCount = 0;
@@ -164,7 +164,7 @@ namespace PstToNsfConvertor
 
                 try
                 {
-                    MainThread.Abort();
+                    ReadThread.Abort();
                 }
                 catch
                 { }
@@ -341,7 +341,7 @@ namespace PstToNsfConvertor
             {
                 try
                 {
-                    MainThread.Abort();
+                    ReadThread.Abort();
                     ClearGrid();
                     lstMail.Clear();
                 }
@@ -436,8 +436,8 @@ namespace PstToNsfConvertor
                     MakeInboxDatatable();
                 }
                 //call CorePartForReadFile using Thread..
-                MainThread = new System.Threading.Thread(delegate() { CorePartForReadFile(arrFolders); });
-                MainThread.Start();
+                ReadThread = new System.Threading.Thread(delegate() { CorePartForReadFile(arrFolders); });
+                ReadThread.Start();
             }
             catch
             {
@@ -1684,7 +1684,7 @@ try{
             {
                 ClearGrid();
                 lstMail.Clear();
-                MainThread.Abort();
+                ReadThread.Abort();
             }
             catch { }
             intAllCount = -2;
@@ -1766,8 +1766,8 @@ try{
                 ArrayList arr = new ArrayList();
                 for (int d = 1; d < arr1.Length; d++) arr.Add(arr1[d]);
                 toolcalendar.Checked = true;
-                MainThread = new System.Threading.Thread(delegate() { CorePartForReadFile(arr); });
-                MainThread.Start();
+                ReadThread = new System.Threading.Thread(delegate() { CorePartForReadFile(arr); });
+                ReadThread.Start();
             }
             catch
             {
@@ -1785,8 +1785,8 @@ try{
                 ArrayList arr = new ArrayList();
                 for (int d = 1; d < arr1.Length; d++) arr.Add(arr1[d]);
                 toolContacts.Checked = true;
-                MainThread = new System.Threading.Thread(delegate() { CorePartForReadFile(arr); });
-                MainThread.Start();
+                ReadThread = new System.Threading.Thread(delegate() { CorePartForReadFile(arr); });
+                ReadThread.Start();
             }
             catch
             {
@@ -1806,8 +1806,8 @@ try{
                 ArrayList arr = new ArrayList();
                 for (int d = 1; d < arr1.Length; d++) arr.Add(arr1[d]);
                 toolJournals.Checked = true;
-                MainThread = new System.Threading.Thread(delegate() { CorePartForReadFile(arr); });
-                MainThread.Start();
+                ReadThread = new System.Threading.Thread(delegate() { CorePartForReadFile(arr); });
+                ReadThread.Start();
             }
             catch
             {
@@ -1824,8 +1824,8 @@ try{
                 uncheckAll();
                 MakeInboxDatatable();
 
-                MainThread = new System.Threading.Thread(delegate() { ReadMailFolders(); });
-                MainThread.Start();
+                ReadThread = new System.Threading.Thread(delegate() { ReadMailFolders(); });
+                ReadThread.Start();
 
                 toolMails.Checked = true;
             }
@@ -1849,8 +1849,8 @@ try{
                 ArrayList arr = new ArrayList();
                 for (int d = 1; d < arr1.Length; d++) arr.Add(arr1[d]);
                 toolTasks.Checked = true;
-                MainThread = new System.Threading.Thread(delegate() { CorePartForReadFile(arr); });
-                MainThread.Start();
+                ReadThread = new System.Threading.Thread(delegate() { CorePartForReadFile(arr); });
+                ReadThread.Start();
             }
             catch
             {
@@ -2397,7 +2397,7 @@ try{
         {
             try
             {
-            MainThread.Abort();
+            ReadThread.Abort();
             Mypst.Dispose();
             Mypst= null;
             }
