@@ -121,7 +121,7 @@ namespace PstToNsfConvertor
             }
         }
         #endregion
-        private void Form1_Load(object sender, EventArgs e)
+        private void MainForm_Load(object sender, EventArgs e)
         {
             try
             {
