@@ -500,20 +500,20 @@ namespace PstToNsfConvertor
 
                                 if (email1 != string.Empty && email2 != string.Empty && email3 != string.Empty)
                                 {
-                                    emails = contact.ElectronicAddresses.Email1.EmailAddress + "  , " + contact.ElectronicAddresses.Email2.EmailAddress + " ,  " + contact.ElectronicAddresses.Email3.EmailAddress;
+                                    emails = email1 + "  , " + email2 + " ,  " + email3;
                                 }
                                 else if (email1 != string.Empty && email2 != string.Empty && email3 == string.Empty)
-                                    emails = contact.ElectronicAddresses.Email1.EmailAddress + "  , " + contact.ElectronicAddresses.Email2.EmailAddress;
+                                    emails = email1 + "  , " + email2;
                                 else if (email1 != string.Empty && email2 == string.Empty && email3 != string.Empty)
-                                    emails = contact.ElectronicAddresses.Email1.EmailAddress + "  , " + contact.ElectronicAddresses.Email3.EmailAddress;
+                                    emails = email1 + "  , " + email3;
                                 else if (email1 == string.Empty && email2 != string.Empty && email3 != string.Empty)
-                                    emails = contact.ElectronicAddresses.Email2.EmailAddress + "  , " + contact.ElectronicAddresses.Email3.EmailAddress;
+                                    emails = email2 + "  , " + email3;
                                 else if (email1 != string.Empty && email2 == string.Empty && email3 == string.Empty)
-                                    emails = contact.ElectronicAddresses.Email1.EmailAddress;
+                                    emails = email1;
                                 else if (email1 == string.Empty && email2 != string.Empty && email3 == string.Empty)
-                                    emails = contact.ElectronicAddresses.Email2.EmailAddress;
+                                    emails = email2;
                                 else if (email1 == string.Empty && email2 == string.Empty && email3 != string.Empty)
-                                    emails = contact.ElectronicAddresses.Email3.EmailAddress;
+                                    emails = email3;
                                 else if (email1 == string.Empty && email2 == string.Empty && email3 == string.Empty)
                                     emails = string.Empty;
 
@@ -529,9 +529,9 @@ namespace PstToNsfConvertor
                                 if (businessPhone == null) businessPhone = string.Empty;
                                 if (businessPhone2 == null) businessPhone2 = string.Empty;
 
-                                if (businessPhone != string.Empty && businessPhone2 != string.Empty) businessPhones = contact.Telephones.BusinessTelephoneNumber + " , " + contact.Telephones.Business2TelephoneNumber;
-                                else if (businessPhone == string.Empty && businessPhone2 != string.Empty) businessPhones = contact.Telephones.Business2TelephoneNumber;
-                                if (businessPhone != string.Empty && businessPhone2 == string.Empty) businessPhones = contact.Telephones.BusinessTelephoneNumber;
+                                if (businessPhone != string.Empty && businessPhone2 != string.Empty) businessPhones = businessPhone + " , " + businessPhone2;
+                                else if (businessPhone == string.Empty && businessPhone2 != string.Empty) businessPhones = businessPhone2;
+                                if (businessPhone != string.Empty && businessPhone2 == string.Empty) businessPhones = businessPhone;
 
 
                                 string homePhone = contact.Telephones.HomeTelephoneNumber;
@@ -541,9 +541,9 @@ namespace PstToNsfConvertor
 
 
                                 string homePhones = string.Empty;
-                                if (homePhone != string.Empty && homePhone2 != string.Empty) homePhones = contact.Telephones.HomeTelephoneNumber + " , " + contact.Telephones.Home2TelephoneNumber;
-                                else if (homePhone != string.Empty && homePhone2 == string.Empty) homePhones = contact.Telephones.HomeTelephoneNumber;
-                                else if (homePhone == string.Empty && homePhone2 != string.Empty) homePhones = contact.Telephones.Home2TelephoneNumber;
+                                if (homePhone != string.Empty && homePhone2 != string.Empty) homePhones = homePhone + " , " + homePhone2;
+                                else if (homePhone != string.Empty && homePhone2 == string.Empty) homePhones = homePhone;
+                                else if (homePhone == string.Empty && homePhone2 != string.Empty) homePhones = homePhone2;
 
                                 string businessFax = contact.ElectronicAddresses.BusinessFax.FaxNumber;
                                 string mobilePhone = contact.Telephones.MobileTelephoneNumber;
